@@ -1,0 +1,28 @@
+using BaseView;
+using DictSentence.dictation;
+
+namespace DictSentence
+{
+    public class DictSentenceFactory : IViewFactory
+    {
+        /// <summary>
+        /// Size mode 1 yields FormDictation and mode 2 yields BigFormDictation, each given the
+        /// column id. Any other mode returns null.
+        /// </summary>
+        public BaseView.V_View CreateView(string columnid)
+        {
+            BaseView.V_View _v = null;
+            if (BaseView.F_Context.SizeMode==(BaseView. ESizeMode)1)
+            {
+                _v = new DictSentence.dictation.FormDictation();
+                (_v as DictSentence.dictation.FormDictation).ColumnID = columnid;
+            }
+            else if (BaseView.F_Context.SizeMode == (BaseView.ESizeMode)2)
+            {
+                _v = new DictSentence.dictation.BigFormDictation();
+                (_v as DictSentence.dictation.BigFormDictation).ColumnID = columnid;
+            }
+            return _v;
+        }
+    }
+}
