@@ -160,6 +160,7 @@ namespace RemClause
             this.Controls.Add(this.panel1);
             this.Name = "BigCtrlRemClause";
             this.Size = new System.Drawing.Size(1157, 534);
+            this.Load += new System.EventHandler(this.CtrlRemClause_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

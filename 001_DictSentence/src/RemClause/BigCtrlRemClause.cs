@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BaseView;
-using DBLib;
 using MultiPlayer;
 using DictSentence.Properties;
 

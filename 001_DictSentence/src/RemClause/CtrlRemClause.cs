@@ -743,6 +743,7 @@ namespace RemClause
             this.Controls.Add(this.panel1);
             this.Name = "CtrlRemClause";
             this.Size = new System.Drawing.Size(942, 440);
+            this.Load += new System.EventHandler(this.CtrlRemClause_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
