@@ -14,32 +14,18 @@ using Xunit;
 
 namespace DictSentence.Tests
 {
-    public class DictationTests : IDisposable
+    public class DictationTests : ViewTest
     {
-        Form _form;
-
         /// <summary>
         /// Joins the parts as Main does, for a view of the given column.
         /// </summary>
         FormDictation Show(string strColumnID)
         {
             F_Context.SizeMode = ESizeMode._1024_600;
-            FormMain f = new FormMain();
             FormDictation v = new FormDictation();
             v.ColumnID = strColumnID;
-            f.ShowView(v);
-            F_Context.FormRoot = f;
-            _form = f;
-            f.Show();
+            Show(v);
             return v;
-        }
-
-        public void Dispose()
-        {
-            if (_form != null)
-            {
-                _form.Dispose();
-            }
         }
 
         [Fact]
@@ -61,15 +47,16 @@ namespace DictSentence.Tests
                     ctrl = view.Controls[0];
                     strCounter = Ui.Find<Label>(view, "lb_Again").Text;
                     strFirstWord = Ui.Texts(Ui.Find<Control>(view, "panel1")).FirstOrDefault();
+                    // Closed at every tick until it is gone, in case a close comes too early to count.
                     if (strFirstWord == "Hello," || DateTime.Now > dtEnd)
                     {
-                        tm.Stop();
                         f.Close();
                     }
                 }
             };
             tm.Start();
             typeof(FormDictation).Assembly.EntryPoint.Invoke(null, null);
+            tm.Stop();
 
             Assert.Equal(ESizeMode._1024_600, F_Context.SizeMode);
             Assert.IsType<FormDictation>(view);
@@ -186,7 +173,6 @@ namespace DictSentence.Tests
                 MessageBoxForm m = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault();
                 if (m != null)
                 {
-                    tm.Stop();
                     aryMessage = Ui.Texts(m);
                     m.Close();
                 }
@@ -194,8 +180,10 @@ namespace DictSentence.Tests
             tm.Start();
 
             FormDictation v = Show(strColumnID);
+            tm.Stop();
 
             Assert.Contains("亲：没有可听写的句子啊！", aryMessage);
+            Ui.Raise(Ui.Find<Label>(v, "lb_Next"), "Click", EventArgs.Empty);
             Assert.Empty(Ui.Find<Control>(v, "panel1").Controls);
             Assert.Equal("", Ui.Find<RichTextBox>(v, "richTextBox1").Text);
         }

@@ -7,26 +7,15 @@ using Xunit;
 
 namespace DictSentence.Tests
 {
-    public class FactoryTests : IDisposable
+    public class FactoryTests : ViewTest
     {
-        FormMain _form = new FormMain();
-
         /// <summary>
         /// Does the shell's part: the factory's view for the size mode, shown in the main window.
         /// </summary>
         V_View Show(int iSizeMode, string strColumnID)
         {
             F_Context.SizeMode = (ESizeMode)iSizeMode;
-            V_View v = new DictSentenceFactory().CreateView(strColumnID);
-            _form.ShowView(v);
-            F_Context.FormRoot = _form;
-            _form.Show();
-            return v;
-        }
-
-        public void Dispose()
-        {
-            _form.Dispose();
+            return Show(new DictSentenceFactory().CreateView(strColumnID));
         }
 
         [Fact]

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using BaseView;
 using RemClause;
 using Xunit;
 
 namespace DictSentence.Tests
 {
-    public class JudgeTests
+    public class JudgeTests : ViewTest
     {
         /// <summary>
         /// Each rule of the judging, on both controls, which judge with code of their own.
@@ -30,11 +31,11 @@ namespace DictSentence.Tests
             };
             foreach (object[] c in aryCase)
             {
-                yield return new object[] { typeof(CtrlRemClause) }.Concat(c);
+                yield return new object[] { typeof(CtrlRemClause) }.Concat(c).ToArray();
             }
             foreach (object[] c in aryCase)
             {
-                yield return new object[] { typeof(BigCtrlRemClause) }.Concat(c);
+                yield return new object[] { typeof(BigCtrlRemClause) }.Concat(c).ToArray();
             }
         }
 
@@ -42,38 +43,25 @@ namespace DictSentence.Tests
         [MemberData(nameof(Cases))]
         public void Enter_JudgesByTheRules(Type tCtrl, string strSentence, string strInput, string strRate, string strBox, int iStruck)
         {
-            using (Form f = new Form())
+            Control ctrl = (Control)Activator.CreateInstance(tCtrl);
+            V_View v = new V_View();
+            v.Controls.Add(ctrl);
+            Show(v);
+            ClauseModel cm = new ClauseModel();
+            cm.Content = strSentence;
+            cm.Voice = "Data/Sentence.wav";
+            tCtrl.GetMethod("Start").Invoke(ctrl, new object[] { "", "", new List<ClauseModel> { cm } });
+
+            Ui.Enter(ctrl, strInput);
+
+            Assert.Equal(new[] { strRate }, Ui.Texts(Ui.Find<Control>(ctrl, "panel1")));
+            RichTextBox rtb = Ui.Find<RichTextBox>(ctrl, "richTextBox1");
+            Assert.Equal(strBox, rtb.Text);
+            for (int i = 0; i < rtb.TextLength; i++)
             {
-                Control ctrl = (Control)Activator.CreateInstance(tCtrl);
-                f.Controls.Add(ctrl);
-                f.Show();
-                ClauseModel cm = new ClauseModel();
-                cm.Content = strSentence;
-                cm.Voice = "Data/Sentence.wav";
-                tCtrl.GetMethod("Start").Invoke(ctrl, new object[] { "", "", new List<ClauseModel> { cm } });
-
-                Ui.Enter(ctrl, strInput);
-
-                Assert.Equal(new[] { strRate }, Ui.Texts(Ui.Find<Control>(ctrl, "panel1")));
-                RichTextBox rtb = Ui.Find<RichTextBox>(ctrl, "richTextBox1");
-                Assert.Equal(strBox, rtb.Text);
-                for (int i = 0; i < rtb.TextLength; i++)
-                {
-                    rtb.Select(i, 1);
-                    Assert.True((i >= iStruck && iStruck > -1 && i < iStruck + 3) == rtb.SelectionFont.Strikeout, "at " + i);
-                }
+                rtb.Select(i, 1);
+                Assert.True((i >= iStruck && iStruck > -1 && i < iStruck + 3) == rtb.SelectionFont.Strikeout, "at " + i);
             }
-        }
-    }
-
-    static class ArrayExtensions
-    {
-        public static object[] Concat(this object[] a, object[] b)
-        {
-            object[] c = new object[a.Length + b.Length];
-            a.CopyTo(c, 0);
-            b.CopyTo(c, a.Length);
-            return c;
         }
     }
 }

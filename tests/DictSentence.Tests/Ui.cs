@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BaseView;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -49,6 +50,37 @@ namespace DictSentence.Tests
             RichTextBox rtb = Find<RichTextBox>(view, "richTextBox1");
             rtb.Text = strInput;
             Raise(rtb, "KeyUp", new KeyEventArgs(Keys.Return));
+        }
+    }
+
+    /// <summary>
+    /// A test of the program's windows: it shows a view in the main window as the program does,
+    /// and closes it after the test. An exception in the message loop fails the test rather than
+    /// opening an error dialog that nobody closes.
+    /// </summary>
+    public class ViewTest : IDisposable
+    {
+        protected FormMain _form = new FormMain();
+
+        static ViewTest()
+        {
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
+            {
+                throw new InvalidOperationException("in the message loop", e.Exception);
+            };
+        }
+
+        protected V_View Show(V_View v)
+        {
+            _form.ShowView(v);
+            F_Context.FormRoot = _form;
+            _form.Show();
+            return v;
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
         }
     }
 }

@@ -34,14 +34,15 @@ namespace DictSentence.dictation
         }
 
         /// <summary>
-        /// The column's sentences, or null where it has no data file.
+        /// The column's sentences; none where it has no data file, so that Start shows its message
+        /// and Pre and Next stay harmless.
         /// </summary>
         internal static List<ClauseModel> ReadClauses(string strColumnID)
         {
             string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", DataFile(strColumnID));
             if (!File.Exists(strFile))
             {
-                return null;
+                return new List<ClauseModel>();
             }
             using (FileStream fs = File.OpenRead(strFile))
             {
