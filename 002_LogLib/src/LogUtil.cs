@@ -30,25 +30,26 @@ namespace LogLib
 
             // Append creates the file if it is missing; the name comes from today's date, so
             // entries after midnight go to the next day's file.
-            FileStream fs = new FileStream(
+            using (FileStream fs = new FileStream(
                 AppDomain.CurrentDomain.BaseDirectory + "\\logfile\\" + DateTime.Today.ToString("yyyy-MM-dd") + ".log",
                 FileMode.Append
-                );
-
-            StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
-            // A value outside LogType leaves the label empty.
-            string type = "";
-            switch (logType)
+                ))
+            using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
             {
-                case LogType.DEBUG:	 type = "调试";break;
-                case LogType.ERROR:	 type = "错误";break;
-                case LogType.INFO:   type = "信息";break;
-                case LogType.WARNING: type = "警告";break;
+                // A value outside LogType leaves the label empty.
+                string type = "";
+                switch (logType)
+                {
+                    case LogType.DEBUG:	 type = "调试";break;
+                    case LogType.ERROR:	 type = "错误";break;
+                    case LogType.INFO:   type = "信息";break;
+                    case LogType.WARNING: type = "警告";break;
+                }
+                // For example: "14:05:09\t信息:\tmsg".
+                sw.WriteLine(DateTime.Now.ToString("HH:mm:ss") + "\t{0}:\t{1}", type, msg);
+                sw.Close();
+                fs.Close();
             }
-            // For example: "14:05:09\t信息:\tmsg".
-            sw.WriteLine(DateTime.Now.ToString("HH:mm:ss") + "\t{0}:\t{1}", type, msg);
-            sw.Close();
-            fs.Close();
         }
 
         /// <summary>
@@ -81,18 +82,20 @@ namespace LogLib
                     Directory.CreateDirectory(path);
                 }
                 
-                FileStream fs = new FileStream(
+                using (FileStream fs = new FileStream(
                     AppDomain.CurrentDomain.BaseDirectory + "\\logfile\\" + DateTime.Today.ToString("yyyy-MM-dd") + ".log", 
                     FileMode.Append
-                    );
-                StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
-                // This writes two line breaks, leaving blank lines before each exception entry.
-                sw.WriteLine(Environment.NewLine);
-                sw.WriteLine(DateTime.Now + "    " + ex.Source);
-                sw.WriteLine(DateTime.Now + "    " + ex.Message);
-                sw.WriteLine(DateTime.Now + ex.StackTrace);
-                sw.Close();
-                fs.Close();
+                    ))
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
+                {
+                    // This writes two line breaks, leaving blank lines before each exception entry.
+                    sw.WriteLine(Environment.NewLine);
+                    sw.WriteLine(DateTime.Now + "    " + ex.Source);
+                    sw.WriteLine(DateTime.Now + "    " + ex.Message);
+                    sw.WriteLine(DateTime.Now + ex.StackTrace);
+                    sw.Close();
+                    fs.Close();
+                }
             }
             catch (Exception)
             {
