@@ -51,7 +51,11 @@ namespace DictSentence
         private void button1_Click(object sender, EventArgs e)
         {
             FormDictation _v = new FormDictation();
-            this.ShowDialog(_v);
+            using (BaseView.FormMain f = new BaseView.FormMain())
+            {
+                f.ShowView(_v);
+                f.ShowDialog(this);
+            }
         }
 
         private System.Windows.Forms.Button button1;

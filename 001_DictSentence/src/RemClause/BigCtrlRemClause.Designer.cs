@@ -17,6 +17,10 @@ namespace RemClause
             {
                 components.Dispose();
             }
+            if (disposing && _tm != null)
+            {
+                _tm.Dispose();
+            }
             base.Dispose(disposing);
         }
 

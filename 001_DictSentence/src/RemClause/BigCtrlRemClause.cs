@@ -45,11 +45,11 @@ namespace RemClause
 
         public void Start(string strResID, string strCataID, List<ClauseModel> lstClause)
         {
-            _lstClause = lstClause;
+            _lstClause = lstClause ?? new List<ClauseModel>();
             _strCataID = strCataID;
             _strResID = strResID;
-            // With no sentences, ShowClause is never reached. ShowClause and ShowText index
-            // _lstClause and need a non-empty list.
+            // With no sentences the countdown never starts; Again and Next then find an empty
+            // list and only update the buttons.
             if (_lstClause == null || _lstClause.Count == 0)
             {
                 BaseView.MessageBoxForm.Show("亲：没有可听写的句子啊！");
@@ -111,11 +111,22 @@ namespace RemClause
             {
                 _tm.Stop();
             }
-            panel1.Controls.Clear();
+            ClearPanel();
             richTextBox1.Focus();
             richTextBox1.Text = "";
 
 
+        }
+
+        /// <summary>
+        /// Empties the panel and disposes the labels taken off it, so their handles are freed.
+        /// </summary>
+        private void ClearPanel()
+        {
+            while (panel1.Controls.Count > 0)
+            {
+                panel1.Controls[0].Dispose();
+            }
         }
 
 
@@ -155,7 +166,7 @@ namespace RemClause
                 richTextBox1.Text = "";
 
                 JudgeInput(a.Content, strIn, richTextBox1, ref d);
-                panel1.Controls.Clear();
+                ClearPanel();
                 panel1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
                 LabelExtend lbl = new LabelExtend();
                 lbl.Width = panel1.Width - 15;
@@ -222,6 +233,7 @@ namespace RemClause
                 _tm.Stop();
 
                 panel1.Controls.Remove(_lbl);
+                _lbl.Dispose();
 
                 ShowText();
             }
@@ -329,7 +341,7 @@ namespace RemClause
         {
             // One-shot: the first tick swaps the fading words for the prompt.
             _tm.Stop();
-            panel1.Controls.Clear();
+            ClearPanel();
             panel1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
             LabelExtend lbl = new LabelExtend();
             lbl.Width = panel1.Width - 15;

@@ -48,7 +48,7 @@ namespace RemClause
 
         public void Start(string strResID,string strCataID,List<ClauseModel> lstClause)
         {
-            _lstClause = lstClause;
+            _lstClause = lstClause ?? new List<ClauseModel>();
             _strCataID = strCataID;
             _strResID = strResID;
             // An empty or missing list shows a message and leaves the control blank.
@@ -110,10 +110,21 @@ namespace RemClause
             {
                 _tm.Stop();
             }
-            panel1.Controls.Clear();
+            ClearPanel();
             richTextBox1.Focus();
             richTextBox1.Text = "";
 
+        }
+
+        /// <summary>
+        /// Empties the panel and disposes the labels taken off it, so their handles are freed.
+        /// </summary>
+        void ClearPanel()
+        {
+            while (panel1.Controls.Count > 0)
+            {
+                panel1.Controls[0].Dispose();
+            }
         }
 
         private void richTextBox1_KeyDown(object sender, KeyEventArgs e)
@@ -156,7 +167,7 @@ namespace RemClause
                 richTextBox1.Text = "";
                 JudgeInput(cm.Content, strInput, richTextBox1, ref dRate);
 
-                panel1.Controls.Clear();
+                ClearPanel();
 
                 panel1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
                 LabelExtend lbl = new LabelExtend();
@@ -223,6 +234,7 @@ namespace RemClause
             {
                 _tm.Stop();
                 panel1.Controls.Remove(_lbl);
+                _lbl.Dispose();
                 ShowText();
                 return;
             }
@@ -331,7 +343,7 @@ namespace RemClause
         {
             _tm.Stop();
             //对文字淡化完成
-            this.panel1.Controls.Clear();
+            ClearPanel();
 
             panel1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
             LabelExtend lbl = new LabelExtend();
@@ -622,6 +634,10 @@ namespace RemClause
             {
                 components.Dispose();
             }
+            if (disposing && _tm != null)
+            {
+                _tm.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -853,7 +869,12 @@ namespace RemClause
                 float ftSize = this.Font.Size - _fftSizeStep;
                 if (ftSize > _fMinftSize)
                 {
+                    Font ftOld = this.Font;
                     this.Font = new Font(this.Font.FontFamily, ftSize, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
+                    if (ftOld != OldFont)
+                    {
+                        ftOld.Dispose();
+                    }
                 }
 
             }
