@@ -378,15 +378,15 @@ namespace RemClause
             int iRightCnt = 0;//正确的词量
             int iRealCnt = 0;//句子中真实的单词量（非符号词）
             string strWord = "";
-            int iDelLen = 0;
+            int iWordLen = 0;
             for (int a = 0; a < aryClause.Length; a++)
             {
                 string tWord = aryClause[a];
 
                 //判断是否非单词词（即符号词）
-                bool bIsInteruption = IsInteruption(tWord);
+                bool bPunctuation = IsPunctuation(tWord);
                 //记录真实词数
-                if (!bIsInteruption)
+                if (!bPunctuation)
                 {
                     iRealCnt += 1;
                 }
@@ -395,7 +395,7 @@ namespace RemClause
                 if (iIdx > -1)//存在对应的词
                 {
                     //记录正确的词数
-                    if (!bIsInteruption)
+                    if (!bPunctuation)
                     {
                         iRightCnt += 1;
                     }
@@ -407,34 +407,34 @@ namespace RemClause
                     {
                         //获取对应的词
                         strWord = aryInput[b];
-                        bool bInteru = IsInteruption(strWord);
+                        bool bInputPunctuation = IsPunctuation(strWord);
                         //非符号词
-                        strInputHtml += (bInteru ? "" : " ") + GetErrHtml(strWord, (!bInteru));
+                        strInputHtml += (bInputPunctuation ? "" : " ") + GetErrHtml(strWord, (!bInputPunctuation));
 
                         //在输入框中显示
                         ResetRichTextStyle(rtb);
-                        iDelLen = strWord.Length;//要删除的字符数
+                        iWordLen = strWord.Length;
                         // Punctuation is appended with no space before it, and words with one.
-                        strWord = (bInteru ? "" : " ") + strWord;
+                        strWord = (bInputPunctuation ? "" : " ") + strWord;
                         rtb.AppendText(strWord);
                         // Select only the token just appended, so its leading space stays
                         // unstyled.
-                        rtb.Select(rtb.TextLength - iDelLen, iDelLen);
+                        rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                         rtb.SelectionColor = Color.Red;
-                        if (!bInteru)
+                        if (!bInputPunctuation)
                         {
                             rtb.SelectionFont = new Font(rtb.Font.FontFamily, rtb.Font.Size, FontStyle.Strikeout);
                         }
                     }
 
                     //正确的词
-                    strInputHtml += (bIsInteruption ? "" : " ") + GetRightHtml(aryInput[iIdx]);
+                    strInputHtml += (bPunctuation ? "" : " ") + GetRightHtml(aryInput[iIdx]);
                     ResetRichTextStyle(rtb);
                     strWord = aryInput[iIdx];
-                    iDelLen = strWord.Length;
-                    strWord = (bIsInteruption ? "" : " ") + strWord;
+                    iWordLen = strWord.Length;
+                    strWord = (bPunctuation ? "" : " ") + strWord;
                     rtb.AppendText(strWord);
-                    rtb.Select(rtb.TextLength - iDelLen, iDelLen);
+                    rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                     rtb.SelectionColor = Color.Green;
 
                     //记录本次查找到的下标，以便下次查找的开始位置
@@ -443,12 +443,12 @@ namespace RemClause
                 else
                 {
                     //没有找到，显示题目信息
-                    strInputHtml += (bIsInteruption ? "" : " ") + GetAnswerHtml(tWord);
+                    strInputHtml += (bPunctuation ? "" : " ") + GetAnswerHtml(tWord);
                     ResetRichTextStyle(rtb);
-                    iDelLen = tWord.Length;
-                    tWord = (bIsInteruption ? "" : " ") + tWord;
+                    iWordLen = tWord.Length;
+                    tWord = (bPunctuation ? "" : " ") + tWord;
                     rtb.AppendText(tWord);
-                    rtb.Select(rtb.TextLength - iDelLen, iDelLen);
+                    rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                     rtb.SelectionColor = Color.Black;
                     rtb.SelectionBackColor = Color.FromArgb(255, 193, 255, 193);
                 }
@@ -458,17 +458,17 @@ namespace RemClause
             for (int b = iStartSearchIdx; b < aryInput.Length; b++)
             {
                 strWord = aryInput[b];
-                bool bInteru = IsInteruption(strWord);
-                strInputHtml += (bInteru ? "" : " ") + GetErrHtml(strWord, (!bInteru));
+                bool bInputPunctuation = IsPunctuation(strWord);
+                strInputHtml += (bInputPunctuation ? "" : " ") + GetErrHtml(strWord, (!bInputPunctuation));
 
                 //在输入框中显示
                 ResetRichTextStyle(rtb);
-                iDelLen = strWord.Length;
-                strWord = (bInteru ? "" : " ") + strWord;
+                iWordLen = strWord.Length;
+                strWord = (bInputPunctuation ? "" : " ") + strWord;
                 rtb.AppendText(strWord);
-                rtb.Select(rtb.TextLength - iDelLen, iDelLen);
+                rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                 rtb.SelectionColor = Color.Red;
-                if (!bInteru)
+                if (!bInputPunctuation)
                 {
                     rtb.SelectionFont = new Font(rtb.Font.FontFamily, rtb.Font.Size, FontStyle.Strikeout);
                 }
@@ -483,7 +483,7 @@ namespace RemClause
             return strInputHtml;
         }
 
-        private bool IsInteruption(string strWord)
+        private bool IsPunctuation(string strWord)
         {
             bool bResult = false;
 
@@ -515,7 +515,7 @@ namespace RemClause
                 {
                     Match mt = mtCols[a];
                     int iIdx = mt.Index;
-                    string strIeru = mt.Value;
+                    string strMark = mt.Value;
                     // Text between two punctuation marks is split on spaces. Empty pieces from
                     // doubled spaces are dropped.
                     aryTxts = strTxt.Substring(iStartLoc, iIdx - iStartLoc).Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
@@ -523,7 +523,7 @@ namespace RemClause
                     {
                         aryTxt.AddRange(aryTxts);
                     }
-                    aryTxt.Add(strIeru);
+                    aryTxt.Add(strMark);
 
                     iStartLoc = iIdx + 1;
                 }

@@ -30,7 +30,7 @@ namespace RemClause
         string _strCataID = "";
         SimpleAudioPlayer audio = new SimpleAudioPlayer();
         /// <summary>
-        /// Regex matching one punctuation character or a double quote; IsInteruption also searches
+        /// Regex matching one punctuation character or a double quote; IsPunctuation also searches
         /// this text literally.
         /// </summary>
         string Pattern = "[.\\?!,:;\\-\\(\\)\\[\\]']|\"";
@@ -384,60 +384,60 @@ namespace RemClause
 
             int iTotalCount = 0;//总共词条数
             string strText = "";//临时字符串
-            int iExtLen = 0;//扩展恢复到
+            int iWordLen = 0;
             for (int i = 0; i < aryClause.Length; i++)
             {
                 string strWord = aryClause[i];
-                bool bInteruption = IsInteruption(strWord);
-                if (!bInteruption)
+                bool bPunctuation = IsPunctuation(strWord);
+                if (!bPunctuation)
                 {
                     iTotalCount += 1;
                 }
                 int iIdx = GetIdx(strWord, iStartIdx, aryInput);
                 if (iIdx > -1)
                 {
-                    if (!bInteruption)
+                    if (!bPunctuation)
                     {
                         iRightCount += 1;
                     }
                     for (int j = iStartIdx; j < iIdx; j++)
                     {
                         strText = aryInput[j];
-                        bool bInter = IsInteruption(strText);
-                        strAllHtml = strAllHtml + (bInter ? "" : " ") + GetErrHtml(strText, !bInter);
+                        bool bInputPunctuation = IsPunctuation(strText);
+                        strAllHtml = strAllHtml + (bInputPunctuation ? "" : " ") + GetErrHtml(strText, !bInputPunctuation);
                         ResetRichTextStyle(rtb);
-                        iExtLen = strText.Length;
-                        strText = (bInter ? "" : " ") + strText;
+                        iWordLen = strText.Length;
+                        strText = (bInputPunctuation ? "" : " ") + strText;
                         rtb.AppendText(strText);
                         // Only the token is styled; the leading space keeps the plain style.
-                        rtb.Select(rtb.TextLength - iExtLen, iExtLen);
+                        rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                         rtb.SelectionColor = Color.Red;
 
-                        if (!bInter)
+                        if (!bInputPunctuation)
                         {
                             rtb.SelectionFont = new Font(rtb.Font.FontFamily, rtb.Font.Size, FontStyle.Strikeout);
                         }
 
                     }
 
-                    strAllHtml = strAllHtml + (bInteruption ? "" : " ") + GetRightHtml(aryInput[iIdx]);
+                    strAllHtml = strAllHtml + (bPunctuation ? "" : " ") + GetRightHtml(aryInput[iIdx]);
                     ResetRichTextStyle(rtb);
                     strText = aryInput[iIdx];
-                    iExtLen = strText.Length;
-                    strText = (bInteruption ? "" : " ") + strText;
+                    iWordLen = strText.Length;
+                    strText = (bPunctuation ? "" : " ") + strText;
                     rtb.AppendText(strText);
-                    rtb.Select(rtb.TextLength - iExtLen, iExtLen);
+                    rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                     rtb.SelectionColor = Color.Green;
                     iStartIdx = iIdx + 1;
                 }
                 else
                 {
-                    strAllHtml = strAllHtml + (bInteruption ? "" : " ") + GetAnswerHtml(strWord);
+                    strAllHtml = strAllHtml + (bPunctuation ? "" : " ") + GetAnswerHtml(strWord);
                     ResetRichTextStyle(rtb);
-                    iExtLen = strWord.Length;
-                    strWord = (bInteruption ? "" : " ") + strWord;
+                    iWordLen = strWord.Length;
+                    strWord = (bPunctuation ? "" : " ") + strWord;
                     rtb.AppendText(strWord);
-                    rtb.Select(rtb.TextLength - iExtLen, iExtLen);
+                    rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                     rtb.SelectionColor = Color.Black;
                     rtb.SelectionBackColor = System.Drawing.Color.FromArgb(255, 193, 255, 193);
                 }
@@ -447,16 +447,16 @@ namespace RemClause
             for (int i = iStartIdx; i < aryInput.Length; i++)//用户剩余的词条直接追加
             {
                 strText = aryInput[i];
-                bool bInter = IsInteruption(strText);
-                strAllHtml = strAllHtml + (bInter ? "" : " ") + GetErrHtml(strText, !bInter);
+                bool bInputPunctuation = IsPunctuation(strText);
+                strAllHtml = strAllHtml + (bInputPunctuation ? "" : " ") + GetErrHtml(strText, !bInputPunctuation);
                 ResetRichTextStyle(rtb);
-                iExtLen = strText.Length;
-                strText = (bInter ? "" : " ") + strText;
+                iWordLen = strText.Length;
+                strText = (bInputPunctuation ? "" : " ") + strText;
                 rtb.AppendText(strText);
-                rtb.Select(rtb.TextLength - iExtLen, iExtLen);
+                rtb.Select(rtb.TextLength - iWordLen, iWordLen);
                 rtb.SelectionColor = Color.Red;
 
-                if (!bInter)
+                if (!bInputPunctuation)
                 {
                     rtb.SelectionFont = new Font(rtb.Font.FontFamily, rtb.Font.Size, FontStyle.Strikeout);
                 }
@@ -471,7 +471,7 @@ namespace RemClause
             return strAllHtml;
         }
 
-        bool IsInteruption(string strWord)
+        bool IsPunctuation(string strWord)
         {
             bool bResult = false;
             // A token counts as punctuation when its text occurs inside the Pattern string itself,
