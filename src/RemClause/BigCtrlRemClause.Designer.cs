@@ -73,7 +73,7 @@ namespace RemClause
             this.richTextBox1.TabIndex = 1;
             this.richTextBox1.Text = "";
             this.richTextBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.richTextBox1_KeyDown);
-            this.richTextBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txb_Input_KeyUp);
+            this.richTextBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.richTextBox1_KeyUp);
             // 
             // simpleAudioPlayer1
             // 
@@ -164,7 +164,7 @@ namespace RemClause
             this.Controls.Add(this.panel1);
             this.Name = "BigCtrlRemClause";
             this.Size = new System.Drawing.Size(1157, 534);
-            this.Load += new System.EventHandler(this.CtrlRemClause_Load);
+            this.Load += new System.EventHandler(this.BigCtrlRemClause_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -38,7 +38,7 @@ namespace RemClause
 
 
 
-        private void CtrlRemClause_Load(object sender, EventArgs e)
+        private void BigCtrlRemClause_Load(object sender, EventArgs e)
         {
             richTextBox1.Focus();
         }
@@ -134,7 +134,7 @@ namespace RemClause
         {
         }
 
-        private void txb_Input_KeyUp(object sender, KeyEventArgs e)
+        private void richTextBox1_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {

@@ -131,7 +131,7 @@ namespace RemClause
         {
         }
 
-        private void txb_Input_KeyUp(object sender, KeyEventArgs e)
+        private void richTextBox1_KeyUp(object sender, KeyEventArgs e)
         {
             // The first Enter judges the input. Every later Enter, until Clear resets the flag,
             // restarts the same sentence.
@@ -678,7 +678,7 @@ namespace RemClause
             this.richTextBox1.TabIndex = 1;
             this.richTextBox1.Text = "";
             this.richTextBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.richTextBox1_KeyDown);
-            this.richTextBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txb_Input_KeyUp);
+            this.richTextBox1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.richTextBox1_KeyUp);
             // simpleAudioPlayer1
             this.simpleAudioPlayer1.BackColor = System.Drawing.Color.White;
             this.simpleAudioPlayer1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("simpleAudioPlayer1.BackgroundImage")));
