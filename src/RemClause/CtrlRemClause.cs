@@ -798,8 +798,8 @@ namespace RemClause
         /// Font shrinks 10 points per tick while staying above 15; alpha drops 10 per tick while
         /// staying above 50.
         /// </summary>
-        private float _fftSizeStep = 10;
-        private float _fMinftSize = 15;
+        private float _fFontSizeStep = 10;
+        private float _fMinFontSize = 15;
         private int _iAlpStep = 10;
         private int _iMinAlp = 50;
 
@@ -822,29 +822,29 @@ namespace RemClause
             {
                 _tm.Stop();
             }
-            int iFontStep = 0;
+            int iStepMSec = 0;
             // Zoom takes precedence, so a label asked both to zoom and to fade only zooms.
             if (bZoom)
             {
                 // Spreads the shrink over the total time. A 150-point font with floor 15 and step
                 // 10 over 300 ms gives ceil(300 / 13.5) = 23 ms per tick, shrinking 150 down to 20
                 // in 13 steps.
-                iFontStep = (int)Math.Ceiling((double)(iTotalMSec / ((this.OldFont.Size - this._fMinftSize) / this._fftSizeStep)));
+                iStepMSec = (int)Math.Ceiling(iTotalMSec / ((this.OldFont.Size - this._fMinFontSize) / this._fFontSizeStep));
             }
             else if (bFadeOut)
             {
                 // The alpha range uses integer division. Alpha 255 with floor 50 and step 10 gives
                 // 205 / 10 = 20 steps, so 2000 ms / 20 = 100 ms per step, ending at 55.
-                iFontStep = (int)Math.Ceiling(((double)iTotalMSec) / ((int.Parse(OldBackColor.A.ToString()) - _iMinAlp) / _iAlpStep));
+                iStepMSec = (int)Math.Ceiling((double)iTotalMSec / ((OldBackColor.A - _iMinAlp) / _iAlpStep));
             }
             else
             {
                 // With neither effect, the timer makes 50 ticks over the total time and none of
                 // them change anything.
-                iFontStep = iTotalMSec / 50;
+                iStepMSec = iTotalMSec / 50;
             }
             _tm = new Timer();
-            _tm.Interval = iFontStep;
+            _tm.Interval = iStepMSec;
             _tm.Tick += new EventHandler(_tm_Tick);
             _tm.Start();
             dtStart = DateTime.Now;
@@ -856,7 +856,7 @@ namespace RemClause
         {
             if (_bFadeOut)
             {
-                int iAlp = int.Parse(this.BackColor.A.ToString()) - _iAlpStep;
+                int iAlp = this.BackColor.A - _iAlpStep;
                 // A step that would reach or pass the floor is skipped, so the value holds at the
                 // last one above it.
                 if (iAlp > _iMinAlp)
@@ -866,8 +866,8 @@ namespace RemClause
             }
             if (_bZoom)
             {
-                float ftSize = this.Font.Size - _fftSizeStep;
-                if (ftSize > _fMinftSize)
+                float ftSize = this.Font.Size - _fFontSizeStep;
+                if (ftSize > _fMinFontSize)
                 {
                     Font ftOld = this.Font;
                     this.Font = new Font(this.Font.FontFamily, ftSize, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
