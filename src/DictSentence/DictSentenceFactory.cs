@@ -12,15 +12,13 @@ namespace DictSentence
         public BaseView.V_View CreateView(string columnid)
         {
             BaseView.V_View _v = null;
-            if (BaseView.F_Context.SizeMode==(BaseView. ESizeMode)1)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode._1024_600)
             {
-                _v = new DictSentence.dictation.FormDictation();
-                (_v as DictSentence.dictation.FormDictation).ColumnID = columnid;
+                _v = new FormDictation { ColumnID = columnid };
             }
             else if (BaseView.F_Context.SizeMode == (BaseView.ESizeMode)2)
             {
-                _v = new DictSentence.dictation.BigFormDictation();
-                (_v as DictSentence.dictation.BigFormDictation).ColumnID = columnid;
+                _v = new BigFormDictation { ColumnID = columnid };
             }
             return _v;
         }

@@ -73,11 +73,11 @@ namespace DictSentence
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
- // Main shows FormDictation directly inside FormMain, without going through DictSentenceFactory,
- // and fixes the size mode to _1024_600 before any view is created.
- BaseView.F_Context.SizeMode = BaseView.ESizeMode._1024_600;
+            // Main shows FormDictation directly inside FormMain, without going through
+            // DictSentenceFactory, and fixes the size mode to _1024_600 before any view is created.
+            BaseView.F_Context.SizeMode = BaseView.ESizeMode._1024_600;
             BaseView.FormMain f = new BaseView.FormMain();
-            DictSentence.dictation.FormDictation _v = new FormDictation();
+            FormDictation _v = new FormDictation();
             f.ShowView(_v);
             // FormRoot is assigned after the view is shown and before the message loop starts.
             BaseView.F_Context.FormRoot = f;
