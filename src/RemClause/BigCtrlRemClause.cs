@@ -159,13 +159,13 @@ namespace RemClause
             }
             if (_lstClause != null && _iIdx > -1 && _iIdx < _lstClause.Count)
             {
-                ClauseModel a = _lstClause[_iIdx];
-                double d = 0;
-                string strIn = richTextBox1.Text;
+                ClauseModel cm = _lstClause[_iIdx];
+                double dRate = 0;
+                string strInput = richTextBox1.Text;
                 // The box is emptied here and rebuilt by JudgeInput as the coloured result.
                 richTextBox1.Text = "";
 
-                JudgeInput(a.Content, strIn, richTextBox1, ref d);
+                JudgeInput(cm.Content, strInput, richTextBox1, ref dRate);
                 ClearPanel();
                 panel1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
                 LabelExtend lbl = new LabelExtend();
@@ -176,7 +176,7 @@ namespace RemClause
                 lbl.BackColor = Color.Transparent;
                 lbl.Font = new Font("宋体", 25, FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 // Rounded to one decimal, so 2/3 gives 66.7%.
-                lbl.Text = "正确率:" + Math.Round(d * 100, 1) + "%";
+                lbl.Text = "正确率:" + Math.Round(dRate * 100, 1) + "%";
                 panel1.Controls.Add(lbl);
             }
         }
@@ -249,17 +249,16 @@ namespace RemClause
             _lstLbl = new List<LabelExtend>();
             // A taller top padding for the word display; the other states use 10.
             panel1.Padding = new System.Windows.Forms.Padding(10, 20, 10, 10);
-            ClauseModel a = _lstClause[_iIdx];
-            string strCnt = a.Content.Trim();
-            strCnt = System.Text.RegularExpressions.Regex.Replace(strCnt, @"( )+", " ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            ClauseModel cm = _lstClause[_iIdx];
+            string strClause = cm.Content.Trim();
+            strClause = System.Text.RegularExpressions.Regex.Replace(strClause, @"( )+", " ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             // The display splits on spaces only, so punctuation stays on its word here, unlike the
             // grading tokens from GetWordArray.
-            _aryWord = strCnt.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
+            _aryWord = strClause.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
-            string strVioce = a.Voice;
-            simpleAudioPlayer1.LoadMediaFile(strVioce);
-            simpleAudioPlayer1.StartTime = a.StartTime;
-            simpleAudioPlayer1.PlayLenth = a.PlayLenth;
+            simpleAudioPlayer1.LoadMediaFile(cm.Voice);
+            simpleAudioPlayer1.StartTime = cm.StartTime;
+            simpleAudioPlayer1.PlayLenth = cm.PlayLenth;
             simpleAudioPlayer1.PlayAudio();
             if (_tm != null && _tm.Enabled)
             {

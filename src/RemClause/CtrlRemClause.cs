@@ -162,7 +162,7 @@ namespace RemClause
 
                 // The input must be read before the box is cleared, because JudgeInput rebuilds
                 // the box from the styled tokens.
-                string strInput = richTextBox1.Text.ToString();//输入文字
+                string strInput = richTextBox1.Text;//输入文字
 
                 richTextBox1.Text = "";
                 JudgeInput(cm.Content, strInput, richTextBox1, ref dRate);
@@ -174,7 +174,7 @@ namespace RemClause
                 lbl.Width = panel1.Width - 15;
                 lbl.Height = panel1.Height - 15;
                 lbl.TextAlign = ContentAlignment.MiddleCenter;
-              lbl.ForeColor = Color.Red;
+                lbl.ForeColor = Color.Red;
                 lbl.BackColor = Color.Transparent;
                 lbl.Font = new Font("宋体", 25f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
                 // Rounded to one decimal, so 2 of 3 shows as 66.7%.
@@ -257,8 +257,7 @@ namespace RemClause
             // the judging tokens.
             _aryWord = strClause.Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
 
-            string mediaFile = cm.Voice;
-            simpleAudioPlayer1.LoadMediaFile(mediaFile);
+            simpleAudioPlayer1.LoadMediaFile(cm.Voice);
             simpleAudioPlayer1.StartTime = cm.StartTime;
             simpleAudioPlayer1.PlayLenth = cm.PlayLenth;
             simpleAudioPlayer1.PlayAudio();
@@ -310,7 +309,7 @@ namespace RemClause
             lbl.OldBackColor = lbl.BackColor;
             lbl.OldFont = lbl.Font;
             lbl.Text = strWord;
-            lbl.Margin =new System.Windows.Forms. Padding(10, 15, 0, 0);
+            lbl.Margin = new System.Windows.Forms.Padding(10, 15, 0, 0);
             lbl.TextAlign = ContentAlignment.MiddleCenter;
             panel1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
             panel1.Controls.Add(lbl);
@@ -466,7 +465,7 @@ namespace RemClause
             {
                 // Only non-punctuation sentence tokens count toward the rate, whether matched or
                 // not. If the sentence is all punctuation, the rate stays 0.
-                dRate = ((double)iRightCount) / ((double)iTotalCount);
+                dRate = (double)iRightCount / iTotalCount;
             }
             return strAllHtml;
         }
@@ -547,8 +546,7 @@ namespace RemClause
 
         string PreDeal(string strTxt)
         {
-            string strNew = System.Text.RegularExpressions.Regex.Replace(strTxt.Trim(), "( )+", " ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            return strNew;
+            return System.Text.RegularExpressions.Regex.Replace(strTxt.Trim(), "( )+", " ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
         }
 
         string GetErrHtml(string strWord, bool bWithLine)
