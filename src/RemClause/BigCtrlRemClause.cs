@@ -503,7 +503,7 @@ namespace RemClause
         /// </summary>
         private string[] GetWordArray(string strTxt)
         {
-            List<string> aryTxt = new List<string>();
+            List<string> lstResult = new List<string>();
 
             MatchCollection mtCols = System.Text.RegularExpressions.Regex.Matches(strTxt, Pattern);
             int iStartLoc = 0;
@@ -520,9 +520,9 @@ namespace RemClause
                     aryTxts = strTxt.Substring(iStartLoc, iIdx - iStartLoc).Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                     if (aryTxts != null && aryTxts.Length > 0)
                     {
-                        aryTxt.AddRange(aryTxts);
+                        lstResult.AddRange(aryTxts);
                     }
-                    aryTxt.Add(strMark);
+                    lstResult.Add(strMark);
 
                     iStartLoc = iIdx + 1;
                 }
@@ -535,11 +535,11 @@ namespace RemClause
                 aryTxts = strTxt.Substring(iStartLoc, strTxt.Length - iStartLoc).Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                 if (aryTxts != null && aryTxts.Length > 0)
                 {
-                    aryTxt.AddRange(aryTxts);
+                    lstResult.AddRange(aryTxts);
                 }
             }
 
-            return aryTxt.ToArray();
+            return lstResult.ToArray();
         }
 
         /// <summary>
